@@ -1,0 +1,47 @@
+using System.Diagnostics;
+using Xunit;
+
+public class MenuTests {
+	const string MainMenu = "(texture)\n[Start]\n[Rules]\n[Quit]\n";
+	const string ScoreScreen = "mfinish cam2\n[Again]\n[Menu]\n[Quit]\n";
+
+	// Runs the built player on the typed lines and returns what each frame printed after "-- ".
+	static string[] Play (params string[] lines) {
+		var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Menu.dll")) { RedirectStandardInput = true, RedirectStandardOutput = true };
+		using var player = Process.Start(start);
+		player.StandardInput.Write(string.Join("\n", lines) + "\n");
+		player.StandardInput.Close();
+		string output = player.StandardOutput.ReadToEnd();
+		player.WaitForExit();
+		Assert.Equal(0, player.ExitCode);
+		return output.Split("-- ")[1..];
+	}
+
+	[Fact]
+	public void RulesShowTheTextAndReturnBringsBackTheMenu () {
+		var frames = Play("Rules", "Return", "");
+		Assert.StartsWith("rules cam1\nCollect all the carrots", frames[1]);
+		Assert.EndsWith("[Return]\n", frames[1]);
+		Assert.Equal("mentry cam1\n" + MainMenu, frames[2]);
+	}
+
+	[Fact]
+	public void QuitEndsThePlayer () {
+		Assert.Equal(new[] { "mentry cam1\n" + MainMenu, "quit cam1\n" }, Play("Quit", "", "Rules"));
+	}
+
+	[Fact]
+	public void ARoundCountsCarrotsUpToTheScoreScreen () {
+		var frames = Play("Start", "", "carrot", "carrot", "carrot", "carrot", "carrot", "carrot", "Menu", "");
+		Assert.StartsWith("game cam2\n", frames[1]);
+		Assert.EndsWith("Carrots 0 / 6\n", frames[1]);
+		Assert.EndsWith("Carrots 6 / 6\n", frames[7]);
+		Assert.Equal(ScoreScreen, frames[8]);
+		Assert.Equal("mentry cam2\n" + MainMenu, frames[9]);
+	}
+
+	[Fact]
+	public void AButtonTheScreenDoesNotShowChangesNothing () {
+		Assert.Equal(new[] { "mentry cam1\n" + MainMenu, "mentry cam1\n" + MainMenu }, Play("Again", ""));
+	}
+}
