@@ -63,10 +63,8 @@ public class Menu : MonoBehaviour {
 			if(state == "mentry") GUI.DrawTexture(new Rect(0.0f, -20, 500.0f, 480.0f), logo);
 			if (GUI.Button (new Rect (620.0f, 100.0f, 150.0f, 80.0f), "Start")) {
 				state = "game";
-				// Toggling rather than setting swaps whichever camera is active, so it relies on
-				// Start having enabled only cam1.
-				cam2.enabled = !cam2.enabled;
-				cam1.enabled = !cam1.enabled;
+				cam2.enabled = true;
+				cam1.enabled = false;
 			}
 		
 			if (GUI.Button (new Rect (620.0f, 180.0f, 150.0f, 80.0f), "Rules")) {
@@ -83,9 +81,6 @@ public class Menu : MonoBehaviour {
 		}
 
 		void UpdateGame () {
-			// Subtracts the total time since startup, not the frame delta, so the timer drops
-			// faster each call.
-			timer -= Time.time;
 			Debug.Log("u update game-u si???");
 			state = "calculate";
 		}
@@ -101,9 +96,7 @@ public class Menu : MonoBehaviour {
 		void OnGUIScore() {
 			GUI.skin = font;
 			if (GUI.Button (new Rect (100.0f, 100.0f, 100.0f, 100.0f), "Again")) {
-				// Replay resets the target count to zero, so the next check ends the round as soon
-				// as nbColect is also zero.
-				nbCalculDone=0;
+				nbColect=0;
 				state = "game";
 			}
 		

@@ -32,12 +32,27 @@ public class MenuTests {
 
 	[Fact]
 	public void ARoundCountsCarrotsUpToTheScoreScreen () {
-		var frames = Play("Start", "", "carrot", "carrot", "carrot", "carrot", "carrot", "carrot", "Menu", "");
+		var frames = Play("Start", "", "carrot", "carrot", "carrot", "carrot", "carrot", "carrot", "Menu", "Start", "");
 		Assert.StartsWith("game cam2\n", frames[1]);
 		Assert.EndsWith("Carrots 0 / 6\n", frames[1]);
+		for (int i = 2; i <= 7; i++)
+			Assert.Equal(Countdown(frames[i - 1]) - 1, Countdown(frames[i]));
 		Assert.EndsWith("Carrots 6 / 6\n", frames[7]);
 		Assert.Equal(ScoreScreen, frames[8]);
 		Assert.Equal("mentry cam2\n" + MainMenu, frames[9]);
+		Assert.StartsWith("game cam2\n", frames[10]);
+	}
+
+	static int Countdown (string frame) {
+		return int.Parse(frame.Split('\n')[3].Split(' ')[0]);
+	}
+
+	[Fact]
+	public void AgainStartsTheCountAfresh () {
+		var carrots = Enumerable.Repeat("carrot", 6);
+		var frames = Play(carrots.Prepend("Start").Append("Again").Append("").Concat(carrots).Append("").ToArray());
+		Assert.EndsWith("Carrots 0 / 6\n", frames[8]);
+		Assert.Equal(ScoreScreen, frames[15]);
 	}
 
 	[Fact]
