@@ -39,7 +39,7 @@ public class Menu : MonoBehaviour {
 	void OnGUI () {
 			switch (state) {
 			case "game": 
-				UpdateGame();
+				OnGUICalculate();
 				break;
 			case "calculate": 
 				OnGUICalculate();
@@ -62,6 +62,8 @@ public class Menu : MonoBehaviour {
 			
 			if(state == "mentry") GUI.DrawTexture(new Rect(0.0f, -20, 500.0f, 480.0f), logo);
 			if (GUI.Button (new Rect (620.0f, 100.0f, 150.0f, 80.0f), "Start")) {
+				nbColect=0;
+				timer = Time.time + timeDelay;
 				state = "game";
 				cam2.enabled = true;
 				cam1.enabled = false;
@@ -97,6 +99,7 @@ public class Menu : MonoBehaviour {
 			GUI.skin = font;
 			if (GUI.Button (new Rect (100.0f, 100.0f, 100.0f, 100.0f), "Again")) {
 				nbColect=0;
+				timer = Time.time + timeDelay;
 				state = "game";
 			}
 		

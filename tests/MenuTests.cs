@@ -41,6 +41,8 @@ public class MenuTests {
 		Assert.Equal(ScoreScreen, frames[8]);
 		Assert.Equal("mentry cam2\n" + MainMenu, frames[9]);
 		Assert.StartsWith("game cam2\n", frames[10]);
+		Assert.EndsWith("Carrots 0 / 6\n", frames[10]);
+		Assert.Equal(Countdown(frames[1]), Countdown(frames[10]));
 	}
 
 	static int Countdown (string frame) {
@@ -52,6 +54,7 @@ public class MenuTests {
 		var carrots = Enumerable.Repeat("carrot", 6);
 		var frames = Play(carrots.Prepend("Start").Append("Again").Append("").Concat(carrots).Append("").ToArray());
 		Assert.EndsWith("Carrots 0 / 6\n", frames[8]);
+		Assert.Equal(Countdown(frames[1]), Countdown(frames[8]));
 		Assert.Equal(ScoreScreen, frames[15]);
 	}
 
