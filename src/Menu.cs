@@ -8,7 +8,7 @@ public class Menu : MonoBehaviour {
 	public static string state = "mentry";
 	private float timeDelay = 1060.0f;
 	private float timer = 1060.0f;
-	private static int nbCalculDone = 6;
+	private static int nbToCollect = 6;
 	public static int nbColect = 0;
 	public Camera cam1;
 	public Camera cam2;
@@ -118,10 +118,10 @@ public class Menu : MonoBehaviour {
 			// Shows timer minus Time.time plus one, truncated toward zero by the int cast, so it
 			// reaches zero a second later than the raw difference.
 			GUI.Label(new Rect(50.0f, 100.0f, 300.0f, 50.0f), string.Empty + ((int)(this.timer - Time.time + 1.0f)) + "  s");
-			GUI.Label(new Rect(350.0f, 100.0f, 300.0f, 50.0f), "Carrots " + nbColect+" / " +nbCalculDone);
+			GUI.Label(new Rect(350.0f, 100.0f, 300.0f, 50.0f), "Carrots " + nbColect+" / " +nbToCollect);
 			// Reaching the target count switches to the score screen; otherwise control bounces
 			// back to "game".
-			if(nbColect == nbCalculDone)
+			if(nbColect == nbToCollect)
 				state = "mfinish";
 			else
 				state = "game";
