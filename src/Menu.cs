@@ -117,7 +117,7 @@ public class Menu : MonoBehaviour {
 			Debug.Log("ongui calculate");
 			// Shows timer minus Time.time plus one, truncated toward zero by the int cast, so it
 			// reaches zero a second later than the raw difference.
-			GUI.Label(new Rect(50.0f, 100.0f, 300.0f, 50.0f), string.Empty + ((int)(this.timer - Time.time + 1.0f)) + "  s");
+			GUI.Label(new Rect(50.0f, 100.0f, 300.0f, 50.0f), (int)(timer - Time.time + 1.0f) + "  s");
 			GUI.Label(new Rect(350.0f, 100.0f, 300.0f, 50.0f), "Carrots " + nbColect+" / " +nbToCollect);
 			// Reaching the target count switches to the score screen; otherwise control bounces
 			// back to "game".
